@@ -606,6 +606,35 @@ namespace GeneXus.Programs
 			}
 		}
 
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+					case 2 :
+					case 4 :
+					case 6 :
+					((int[]) buf[0])[0] = rslt.getInt(1);
+					((string[]) buf[1])[0] = rslt.getLongVarchar(2);
+					((short[]) buf[2])[0] = rslt.getShort(3);
+					((int[]) buf[3])[0] = rslt.getInt(4);
+					((bool[]) buf[4])[0] = rslt.wasNull(4);
+					((int[]) buf[5])[0] = rslt.getInt(5);
+					((int[]) buf[6])[0] = rslt.getInt(6);
+					((short[]) buf[7])[0] = rslt.getShort(7);
+					if ( cursor == 6 )
+					{
+						((bool[]) buf[8])[0] = rslt.getBool(8);
+						break;
+					}
+					((decimal[]) buf[8])[0] = rslt.getDecimal(8);
+					((bool[]) buf[9])[0] = rslt.getBool(9);
+					break;
+			}
+		}
+
 	}
 
 }

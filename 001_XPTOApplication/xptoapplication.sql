@@ -1,0 +1,64 @@
+-- XPTOApplication schema for MariaDB: the tables that the generated statements and the procedures use.
+CREATE TABLE Evaluaci (
+  EvId INT NOT NULL PRIMARY KEY,
+  EvMetodo SMALLINT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE EvResult (
+  EvId INT NOT NULL,
+  EvOFunId INT NOT NULL,
+  EvOCarId SMALLINT NOT NULL,
+  EvRFunId INT NOT NULL,
+  EvFec DATE,
+  EvRObs TEXT,
+  EvOObs TEXT,
+  EvPuntFuer TEXT,
+  EvPuntDebi TEXT,
+  EvRecomend TEXT,
+  EvFundExc TEXT,
+  EvCalifREv SMALLINT,
+  EvCalifAEv DECIMAL(7,2),
+  EvPostulad SMALLINT,
+  EvPostFund TEXT,
+  EEGId1 SMALLINT NULL,
+  EvUltFecMo DATETIME,
+  EvJuiGloba TEXT,
+  EVCFunId INT NULL,
+  EvFunPubli BOOLEAN NOT NULL DEFAULT 0,
+  EvPermEdic CHAR(1) NULL,
+  EvFeedback SMALLINT NULL,
+  PRIMARY KEY (EvId, EvOFunId, EvOCarId, EvRFunId)
+);
+
+CREATE TABLE EvObjRes (EvId INT NOT NULL, EvOFunId INT NOT NULL, EvOCarId SMALLINT NOT NULL, EvRFunId INT NOT NULL);
+CREATE TABLE EvResulC (EvId INT NOT NULL, EvOFunId INT NOT NULL, EvOCarId SMALLINT NOT NULL, EvRFunId INT NOT NULL);
+CREATE TABLE EvResCnd (EvId INT NOT NULL, EvOFunId INT NOT NULL, EvOCarId SMALLINT NOT NULL, EvRFunId INT NOT NULL);
+CREATE TABLE EvComNec (EvId INT NOT NULL, EvOFunId INT NOT NULL, EvOCarId SMALLINT NOT NULL, EvRFunId INT NOT NULL);
+CREATE TABLE EvSegReu (EvId INT NOT NULL, EvOFunId INT NOT NULL, EvOCarId SMALLINT NOT NULL, EvRFunId INT NOT NULL);
+
+CREATE TABLE NotifAG (
+  NotiId INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  NotiFunId INT NOT NULL,
+  NotiFecha DATE NOT NULL,
+  NotiTipo VARCHAR(20) NOT NULL,
+  NotiDesc VARCHAR(100) NOT NULL,
+  NotiEstado CHAR(1) NOT NULL
+);
+
+CREATE TABLE Funcionario (
+  FunId INT NOT NULL PRIMARY KEY,
+  FunApe1 VARCHAR(30) NOT NULL DEFAULT '',
+  FunApe2 VARCHAR(30) NOT NULL DEFAULT '',
+  FunNom1 VARCHAR(30) NOT NULL DEFAULT '',
+  FunNom2 VARCHAR(30) NOT NULL DEFAULT '',
+  FunEmail VARCHAR(100) NOT NULL DEFAULT ''
+);
+
+-- Parameters by group and name; ParVal holds text, numbers and long texts alike.
+CREATE TABLE Parametros (
+  ParGrupo VARCHAR(20) NOT NULL,
+  ParNombre VARCHAR(20) NOT NULL,
+  ParSec SMALLINT NOT NULL DEFAULT 0,
+  ParVal TEXT NOT NULL,
+  PRIMARY KEY (ParGrupo, ParNombre, ParSec)
+);
