@@ -3,7 +3,10 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
+using System.Web;
 using GeneXus.Data;
+using GeneXus.Http;
+using GeneXus.Utils;
 
 namespace GeneXus.Application
 {
@@ -15,6 +18,20 @@ namespace GeneXus.Application
 		void SetSubmitInitialConfig( IGxContext context );
 		void CommitDataStores( string callerName, GeneXus.Data.NTier.IDataStoreProvider provider );
 		void CloseConnections( );
+		string GetTheme( );
+		msglist GX_msglist { get; set; }
+		LocalUtil localUtil { get; }
+		GXAjaxContext httpAjaxContext { get; }
+		string wjLoc { get; set; }
+		short nUserReturn { get; set; }
+		short wbHandled { get; set; }
+		bool isAjaxRequest( );
+		bool isSpaRequest( );
+		bool ExposeMetadata( );
+		string GetCookie( string name );
+		void WriteHtmlText( string text );
+		void WriteHtmlTextNl( string text );
+		void AddJavascriptSource( string file, string query, bool userDefined, bool isInlined );
 	}
 
 	public class GxContext : IGxContext
@@ -22,7 +39,44 @@ namespace GeneXus.Application
 		readonly Dictionary<string, GxDataStore> dataStores = new Dictionary<string, GxDataStore>(StringComparer.OrdinalIgnoreCase);
 		string theme;
 
+		public GxContext( )
+		{
+			httpAjaxContext = new GXAjaxContext(this);
+		}
+
 		public short Gx_err { get; set; }
+
+		// The request and response of the web object being run: the host's current HttpContext.
+		public HttpContext HttpContext => HttpContext.Current;
+		public bool OutputEnabled { get; set; } = true;
+		public msglist GX_msglist { get; set; } = new msglist();
+		public LocalUtil localUtil { get; } = new LocalUtil();
+		public GXAjaxContext httpAjaxContext { get; }
+		public string wjLoc { get; set; }
+		public short nUserReturn { get; set; }
+		public short wbHandled { get; set; }
+
+		// The stand-in receives no ajax or single-page requests.
+		public bool isAjaxRequest( ) => false;
+		public bool isSpaRequest( ) => false;
+
+		// The generator's name is not published in the page.
+		public bool ExposeMetadata( ) => false;
+
+		public string GetCookie( string name ) => HttpContext?.Request.Cookies[name]?.Value ?? "";
+
+		public void WriteHtmlText( string text )
+		{
+			if ( OutputEnabled )
+				HttpContext?.Response.Write(text);
+		}
+
+		public void WriteHtmlTextNl( string text ) => WriteHtmlText(text+"\n");
+
+		// No client script is written.
+		public void AddJavascriptSource( string file, string query, bool userDefined, bool isInlined )
+		{
+		}
 
 		internal void AddDataStore( string name, GxDataStore ds )
 		{

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using GeneXus.Application;
@@ -88,13 +89,15 @@ namespace GeneXus.Data.NTier
 {
 	public static class DataStoreUtil
 	{
-		// The data stores the generated objects name; each reads its connection string from the host's configuration.
-		static readonly string[] names = {"Default", "Master", "TELLAVIO_MASTER"};
+		// The data stores the generated objects name, with their connection strings from the host's configuration,
+		// read once: under Mono, once a web request has run, the configuration is the web's.
+		static readonly Dictionary<string, string> settings = new[] {"Default", "Master", "TELLAVIO_MASTER"}
+			.ToDictionary(name => name, name => ConfigurationManager.ConnectionStrings[name]?.ConnectionString);
 
 		public static void LoadDataStores( IGxContext context )
 		{
-			foreach ( string name in names )
-				((GxContext)context).AddDataStore(name, new GxDataStore(ConfigurationManager.ConnectionStrings[name]?.ConnectionString));
+			foreach ( KeyValuePair<string, string> setting in settings )
+				((GxContext)context).AddDataStore(setting.Key, new GxDataStore(setting.Value));
 		}
 	}
 
@@ -352,6 +355,3 @@ namespace GeneXus.Data.NTier
 		}
 	}
 }
-
-namespace GeneXus.Data.ADO { class Namespace { } }
-namespace GeneXus.Data.NTier.ADO { class Namespace { } }

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using GeneXus.Application;
 using GeneXus.Data.NTier;
 
@@ -14,6 +15,7 @@ namespace GeneXus.Utils
 		public static string Trim( string s ) => (s ?? "").Trim(' ');
 		public static int Len( string s ) => (s ?? "").Length;
 		public static string Upper( string s ) => (s ?? "").ToUpperInvariant();
+		public static string PadL( string s, int length, string fill ) => (s ?? "").PadLeft(length, fill[0]);
 
 		// Trailing blanks do not count, as in GeneXus character comparison.
 		public static int StrCmp( string a, string b ) => string.CompareOrdinal(RTrim(a), RTrim(b));
@@ -66,6 +68,30 @@ namespace GeneXus.Utils
 
 	public abstract class GxUserType
 	{
+		// Its gxTpr_ properties as a JSON object.
+		public string ToJSonString( )
+		{
+			return "{"+string.Join(",", Array.ConvertAll(GetType().GetProperties(), p => p.Name.StartsWith("gxTpr_") ? "\""+p.Name.Substring(6)+"\":\""+System.Web.HttpUtility.JavaScriptStringEncode(Convert.ToString(p.GetValue(this)))+"\"" : null).Where(p => p != null))+"}";
+		}
+	}
+
+	public class LocalUtil
+	{
+		// Text pictures show the text as it is.
+		public string Format( string value, string picture ) => value;
+
+		// A numeric picture: one position for each Z or 9, decimals after its point.
+		public string Format( decimal value, string picture )
+		{
+			int point = picture.IndexOf('.');
+			return StringUtil.NToC(value, picture.Length, point < 0 ? 0 : picture.Length-point-1, ".", ",");
+		}
+
+		// An empty date gives an empty text.
+		public string DToC( DateTime value, int format, string separator )
+		{
+			return value == DateTime.MinValue ? "" : value.ToString("dd'"+separator+"'MM'"+separator+"'yyyy", CultureInfo.InvariantCulture);
+		}
 	}
 
 	public class GXBaseCollection<T> : List<T>
@@ -79,6 +105,3 @@ namespace GeneXus.Utils
 	{
 	}
 }
-
-namespace GeneXus.Cryptography { class Namespace { } }
-namespace GeneXus.Resources { class Namespace { } }

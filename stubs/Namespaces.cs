@@ -1,0 +1,21 @@
+// Stand-in for the GeneXus .NET runtime: namespaces that the generated files import but call nothing from.
+namespace GeneXus.Cache { class Namespace { } }
+namespace GeneXus.Configuration { class Namespace { } }
+namespace GeneXus.Cryptography { class Namespace { } }
+namespace GeneXus.Data.ADO { class Namespace { } }
+namespace GeneXus.Data.NTier.ADO { class Namespace { } }
+namespace GeneXus.Db { class Namespace { } }
+namespace GeneXus.Http.Client { class Namespace { } }
+namespace GeneXus.Http.Server { class Namespace { } }
+namespace GeneXus.Http.Transform { class Namespace { } }
+namespace GeneXus.Mail { class Namespace { } }
+namespace GeneXus.Mail.MailInterface { class Namespace { } }
+namespace GeneXus.Metadata { class Namespace { } }
+namespace GeneXus.Reorg { class Namespace { } }
+namespace GeneXus.Resources { class Namespace { } }
+namespace GeneXus.Search { class Namespace { } }
+namespace GeneXus.Security { class Namespace { } }
+namespace GeneXus.Services { class Namespace { } }
+namespace GeneXus.Storage { class Namespace { } }
+namespace GeneXus.Web.Security { class Namespace { } }
+namespace GeneXus.XML { class Namespace { } }
