@@ -51,7 +51,14 @@ CREATE TABLE Funcionario (
   FunApe2 VARCHAR(30) NOT NULL DEFAULT '',
   FunNom1 VARCHAR(30) NOT NULL DEFAULT '',
   FunNom2 VARCHAR(30) NOT NULL DEFAULT '',
-  FunEmail VARCHAR(100) NOT NULL DEFAULT ''
+  FunEmail VARCHAR(100) NOT NULL DEFAULT '',
+  FunActE CHAR(1) NOT NULL DEFAULT '',
+  FunCarId SMALLINT NULL
+);
+
+CREATE TABLE Cargo (
+  CarId SMALLINT NOT NULL PRIMARY KEY,
+  CarDesc VARCHAR(60) NOT NULL
 );
 
 -- Parameters by group and name; ParVal holds text, numbers and long texts alike.
