@@ -2,10 +2,13 @@
 using System;
 using System.Collections;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Web;
 using GeneXus.Application;
 using GeneXus.Data.NTier;
+using GeneXus.Http;
 using GeneXus.Procedure;
 using GeneXus.Programs;
 
@@ -21,12 +24,43 @@ static class Program
 		GxContext context = new GxContext();
 		DataStoreUtil.LoadDataStores(context);
 		Type type = typeof(pevpublica).Assembly.GetType("GeneXus.Programs."+args[0], true);
-		if ( typeof(IDataStoreHelper).IsAssignableFrom(type) )
+		if ( typeof(GXHttpHandler).IsAssignableFrom(type) )
+			RunWeb(context, type, args);
+		else if ( typeof(IDataStoreHelper).IsAssignableFrom(type) )
 			RunCursor(context, (IDataStoreHelper)Activator.CreateInstance(type), args);
 		else
 			RunProcedure(context, Activator.CreateInstance(type, context), args);
 		context.CloseConnections();
 		return 0;
+	}
+
+	// As a page does: a web component is embedded under the prefix W0002, and the request posts each name=value
+	// under it; it is processed and drawn. A data area registers its events and cleans up. Then the events'
+	// metadata and the response are printed.
+	static void RunWeb( GxContext context, Type type, string[] args )
+	{
+		bool component = typeof(GXWebComponent).IsAssignableFrom(type);
+		StringWriter html = new StringWriter();
+		HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/"+args[0]+".aspx", string.Join("&", args.Skip(1).Select(a => (component ? "W0002" : "")+a))), new HttpResponse(html));
+		context.SetDefaultTheme("Humano");
+		GXHttpHandler handler;
+		if ( component )
+		{
+			GXWebComponent wc = (GXWebComponent)Activator.CreateInstance(type, context);
+			wc.componentprocess("W0002", "", "");
+			wc.componentdraw();
+			handler = wc;
+		}
+		else
+		{
+			handler = (GXHttpHandler)Activator.CreateInstance(type);
+			handler.InitializeDynEvents();
+			handler.cleanup();
+		}
+		HttpContext.Current = null;
+		foreach ( var e in handler.EventMetadata )
+			Console.WriteLine(e.Key+" "+e.Value);
+		Console.Write(html);
 	}
 
 	// execute with the arguments converted to its parameters; then commit, wait for submitted work, print the out parameters.
