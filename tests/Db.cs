@@ -8,7 +8,8 @@ using Xunit;
 // The test database, reached with the connection setting that the procedures read.
 static class Db
 {
-	static readonly string[] tables = {"Evaluaci", "EvResult", "EvObjRes", "EvResulC", "EvResCnd", "EvComNec", "EvSegReu", "NotifAG", "Funcionario", "Parametros"};
+	static readonly string connectionString = ConfigurationManager.ConnectionStrings["Default"].ConnectionString;
+	static readonly string[] tables = {"Evaluaci", "EvResult", "EvObjRes", "EvResulC", "EvResCnd", "EvComNec", "EvSegReu", "NotifAG", "Funcionario", "Parametros", "Cargo"};
 
 	public static void Reset( string inserts = "" )
 	{
@@ -38,7 +39,7 @@ static class Db
 
 	static MySqlConnection Open( )
 	{
-		MySqlConnection c = new MySqlConnection(ConfigurationManager.ConnectionStrings["Default"].ConnectionString);
+		MySqlConnection c = new MySqlConnection(connectionString);
 		c.Open();
 		return c;
 	}

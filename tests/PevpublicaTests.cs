@@ -16,7 +16,7 @@ public class PevpublicaTests : IDisposable
 
 	public PevpublicaTests( )
 	{
-		Db.Reset("INSERT INTO Funcionario VALUES (10,'Perez','Gomez','Ana','Maria','ana@example.test'),(11,'Lopez','','Juan','','juan@example.test');"
+		Db.Reset("INSERT INTO Funcionario (FunId,FunApe1,FunApe2,FunNom1,FunNom2,FunEmail) VALUES (10,'Perez','Gomez','Ana','Maria','ana@example.test'),(11,'Lopez','','Juan','','juan@example.test');"
 			+"INSERT INTO Parametros VALUES ('VencDocP','ServSMTP',0,'127.0.0.1'),('VencDocP','Puerto',0,'"+smtp.Configuration.Port+"'),"
 			+"('VencDocP','CorrRemite',0,'rrhh@example.test'),('General','Empresa',0,'XPTO S.A.');");
 	}
