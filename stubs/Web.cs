@@ -149,11 +149,11 @@ namespace GeneXus.Http
 
 	public class GXMeta
 	{
-		public readonly List<KeyValuePair<string, string>> Items = new List<KeyValuePair<string, string>>();
+		readonly List<KeyValuePair<string, string>> items = new List<KeyValuePair<string, string>>();
 
 		public void addItem( string name, string content, int type )
 		{
-			Items.Add(new KeyValuePair<string, string>(name, content));
+			items.Add(new KeyValuePair<string, string>(name, content));
 		}
 	}
 
