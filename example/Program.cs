@@ -66,7 +66,8 @@ static class Program
 	// execute with the arguments converted to its parameters; then commit, wait for submitted work, print the out parameters.
 	static void RunProcedure( GxContext context, object obj, string[] args )
 	{
-		ParameterInfo[] ps = obj.GetType().GetMethod("execute").GetParameters();
+		MethodInfo execute = obj.GetType().GetMethod("execute");
+		ParameterInfo[] ps = execute.GetParameters();
 		object[] values = new object[ps.Length];
 		int a = 1;
 		for ( int i = 0; i < ps.Length; i++ )
@@ -74,7 +75,7 @@ static class Program
 			if ( !ps[i].IsOut )
 				values[i] = Convert.ChangeType(args[a++], ps[i].ParameterType.IsByRef ? ps[i].ParameterType.GetElementType() : ps[i].ParameterType, CultureInfo.InvariantCulture);
 		}
-		obj.GetType().GetMethod("execute").Invoke(obj, values);
+		execute.Invoke(obj, values);
 		context.CommitDataStores(args[0], null);
 		GXProcedure.WaitSubmittedWork();
 		for ( int i = 0; i < ps.Length; i++ )
@@ -89,7 +90,8 @@ static class Program
 	{
 		int cursor = int.Parse(args[1]);
 		object[] parms = args.Skip(2).Select(Value).ToArray();
-		object[][] buffers = { Buffers("is"), Buffers("isiiDSSSSSSsMsSsbDSibbSbsb"), Buffers("isiiDSSSSSSsMsSsbDSibbSbsb") };
+		const string result = "isiiDSSSSSSsMsSsbDSibbSbsb";
+		object[][] buffers = { Buffers("is"), Buffers(result), Buffers(result) };
 		DataStoreProvider provider = new DataStoreProvider(context, helper, buffers.Concat(Enumerable.Repeat(new object[0], 9)).ToArray());
 		if ( cursor == 1 )
 			provider.dynParam(1, new object[] {new object[] {parms[3], 0, parms[0], parms[1], Convert.ToInt16(parms[2]), 0, 0, (short)0}});

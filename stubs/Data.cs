@@ -118,10 +118,8 @@ namespace GeneXus.Data.NTier
 		internal readonly string Stmt;
 		internal readonly Object[] Parms;
 
-		public CursorDef( string name, string stmt, bool hasNested, GxErrorMask mask, bool hold, IDataStoreHelper helper, Object[] parms, int blockSize, GxCacheFrequency cache, bool isForUpdate, bool fetchOne )
+		public CursorDef( string name, string stmt, bool hasNested, GxErrorMask mask, bool hold, IDataStoreHelper helper, Object[] parms, int blockSize, GxCacheFrequency cache, bool isForUpdate, bool fetchOne ) : this(name, stmt, mask, parms)
 		{
-			Stmt = stmt;
-			Parms = parms;
 		}
 
 		public CursorDef( string name, string stmt, bool hasNested, GxErrorMask mask, IDataStoreHelper helper, bool isForUpdate, bool fetchOne, bool hold ) : this(name, stmt, mask, null)

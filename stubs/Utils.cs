@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using GeneXus.Application;
 using GeneXus.Data.NTier;
 
@@ -44,8 +45,8 @@ namespace GeneXus.Utils
 		// The number that the text starts with (0 where there is none).
 		public static decimal Val( string s, string decimalPoint )
 		{
-			System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match((s ?? "").Trim().Replace(decimalPoint, "."), @"^-?\d*\.?\d+");
-			return m.Success ? decimal.Parse(m.Value, System.Globalization.CultureInfo.InvariantCulture) : 0;
+			Match m = Regex.Match((s ?? "").Trim().Replace(decimalPoint, "."), @"^-?\d*\.?\d+");
+			return m.Success ? decimal.Parse(m.Value, CultureInfo.InvariantCulture) : 0;
 		}
 	}
 
