@@ -16,7 +16,7 @@ public class WebTests : IDisposable
 	public WebTests( )
 	{
 		Db.Reset("INSERT INTO Cargo VALUES (3,'Analista'),(4,'Jefe');"
-			+"INSERT INTO Funcionario (FunId,FunApe1,FunApe2,FunNom1,FunNom2,FunActE,FunCarId) VALUES (10,'Perez','Gomez','Ana','Maria','S',3),(20,'Lopez','','Juan','','S',4),(21,'Sosa','','Luis','','S',NULL),(30,'Diaz','','Eva','','N',3);"
+			+"INSERT INTO Funcionario (FunId,FunApe1,FunApe2,FunNom1,FunNom2,FunActE,FunCarId) VALUES (10,'Perez','Gomez','Ana','Maria','S',3),(20,'Lopez','','Juan','','S',4),(21,'Sosa','','Luis','','S',NULL),(30,'Diaz','','Eva','','N',3),(22,'<i>Rey</i>','','Sol','','S',3);"
 			+"INSERT INTO EvResult (EvId,EvOFunId,EvOCarId,EvRFunId,EVCFunId,EvCalifAEv,EvFunPubli) VALUES (1,10,3,20,30,7.5,1),(1,10,4,20,NULL,0,0),(1,30,3,20,NULL,0,0),(1,10,3,21,NULL,0,0),(2,10,3,20,NULL,0,0);");
 		DataStoreUtil.LoadDataStores(context);
 	}
@@ -59,6 +59,15 @@ public class WebTests : IDisposable
 		Process("W0002AV36EvId_PARM=1&W0002vEVOCARIDFILTRO=3&W0002vEVOFUNIDFILTRO=10&W0002vEVRFUNIDFILTRO=20").componentdraw();
 		Assert.Equal(new[] {"10|3|20"}, GridRows().Select(r => string.Join("|", r.Split('|')[1], r.Split('|')[15], r.Split('|')[4])));
 		Assert.Contains("<input type=\"text\" name=\"W0002vEVOFUNIDFILTRO\" value=\"10\"></td><td>Perez Gomez, Ana Maria</td>", html.ToString());
+	}
+
+	[Fact]
+	public void ThePageShowsStoredNamesAsTextAndSendsNoMailCredentials( )
+	{
+		evresultobjwc wc = Process("W0002AV36EvId_PARM=1&W0002vEVRFUNIDFILTRO=22");
+		wc.componentdraw();
+		Assert.Contains("<td>&lt;i&gt;Rey&lt;/i&gt;, Sol</td>", html.ToString());
+		Assert.DoesNotMatch("vUSUARIO|vPWD|vHOST", html.ToString()+wc.EventMetadata["'PUBLICAREVALUACION'"]);
 	}
 
 	[Fact]

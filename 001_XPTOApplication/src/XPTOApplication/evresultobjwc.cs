@@ -109,10 +109,10 @@ namespace GeneXus.Programs
 				context.WriteHtmlTextNl( "</td></tr>") ;
 				context.WriteHtmlText( "<tr><td>Evaluado</td><td>") ;
 				GxWebStd.gx_single_line_edit( context, sPrefix+"vEVOFUNIDFILTRO", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV40EvOFunIdFiltro), 9, 0, ",", "")));
-				context.WriteHtmlTextNl( "</td><td>"+StringUtil.RTrim( AV39EvOFunApeNomFiltro)+"</td></tr>") ;
+				context.WriteHtmlTextNl( "</td><td>"+System.Web.HttpUtility.HtmlEncode( StringUtil.RTrim( AV39EvOFunApeNomFiltro))+"</td></tr>") ;
 				context.WriteHtmlText( "<tr><td>Evaluador</td><td>") ;
 				GxWebStd.gx_single_line_edit( context, sPrefix+"vEVRFUNIDFILTRO", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV43EvRFunIdFiltro), 9, 0, ",", "")));
-				context.WriteHtmlTextNl( "</td><td>"+StringUtil.RTrim( AV42EvRFunApeNomFiltro)+"</td></tr>") ;
+				context.WriteHtmlTextNl( "</td><td>"+System.Web.HttpUtility.HtmlEncode( StringUtil.RTrim( AV42EvRFunApeNomFiltro))+"</td></tr>") ;
 				context.WriteHtmlTextNl( "</table>") ;
 				wb_table1_2_8O2e( true) ;
 			}
@@ -314,9 +314,6 @@ namespace GeneXus.Programs
 		private string AV65GHSinLugarTra ;
 		private string AV106FunEmail ;
 		private string AV105direccion ;
-		private string AV112usuario ;
-		private string AV110pwd ;
-		private string AV107host ;
 		private string AV102asunto ;
 		private string AV104CuerpoMsgEvldo ;
 		private string AV103cuerpoHTML ;

@@ -41,9 +41,6 @@ namespace GeneXus.Programs
 			GxWebStd.gx_hidden_field( context, sPrefix+"EVID", StringUtil.LTrim( StringUtil.NToC( (decimal)(A1265EvId), 8, 0, ",", "")));
 			GxWebStd.gx_hidden_field( context, sPrefix+"vFUNEMAIL", StringUtil.RTrim( AV106FunEmail));
 			GxWebStd.gx_hidden_field( context, sPrefix+"vDIRECCION", StringUtil.RTrim( AV105direccion));
-			GxWebStd.gx_hidden_field( context, sPrefix+"vUSUARIO", StringUtil.RTrim( AV112usuario));
-			GxWebStd.gx_hidden_field( context, sPrefix+"vPWD", StringUtil.RTrim( AV110pwd));
-			GxWebStd.gx_hidden_field( context, sPrefix+"vHOST", StringUtil.RTrim( AV107host));
 			GxWebStd.gx_hidden_field( context, sPrefix+"vASUNTO", StringUtil.RTrim( AV102asunto));
 			GxWebStd.gx_hidden_field( context, sPrefix+"vCUERPOMSGEVLDO", StringUtil.RTrim( AV104CuerpoMsgEvldo));
 			GxWebStd.gx_hidden_field( context, sPrefix+"vCUERPOHTML", StringUtil.RTrim( AV103cuerpoHTML));
@@ -205,7 +202,7 @@ namespace GeneXus.Programs
 						}
 						else
 						{
-							context.WriteHtmlText( "<input type=\"hidden\" name=\""+sPrefix+"GridevresultContainerDataV\" value='"+GridevresultContainer.GridValuesHidden()+"'/>") ;
+							context.WriteHtmlText( "<input type=\"hidden\" name=\""+sPrefix+"GridevresultContainerDataV\" value='"+System.Web.HttpUtility.HtmlAttributeEncode( GridevresultContainer.GridValuesHidden())+"'/>") ;
 						}
 					}
 				}
