@@ -17,7 +17,7 @@ fi
 for db in xpto xptotest; do
   if ! mysql -e "USE $db" 2>/dev/null; then
     mysql -e "CREATE DATABASE $db; CREATE USER IF NOT EXISTS xpto@'127.0.0.1' IDENTIFIED BY 'xpto'; GRANT ALL ON $db.* TO xpto@'127.0.0.1';"
-    mysql "$db" < 001_XPTOApplication/xptoapplication.sql
+    mysql "$db" < XPTOApplication/xptoapplication.sql
   fi
 done
 if [ "${1:-}" = test ]; then
